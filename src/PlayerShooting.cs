@@ -57,5 +57,7 @@ public class PlayerShooting : MonoBehaviour {
 	}
 	
 	public void RewardedReload(){
+		AdsManager.SharedObject().ShowAdmobInterstitial();
+		maxBullet = 30;
 	}
 }
