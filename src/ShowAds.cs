@@ -35,9 +35,9 @@ public class ShowAds : MonoBehaviour {
 		manager.DisableTestMode ();
 
 		//Show Ad
-		Invoke ("abc", 1.0f);
+		Invoke ("ShowBanner", 1.0f);
 	}
-	public void abc(){
+	public void ShowBanner(){
 		AdsManager.SharedObject().ShowBanner();
 	}
 }
